@@ -89,10 +89,7 @@ public class applicationloader : MonoBehaviour
 						ShowOptions showOptions = new ShowOptions();
 						showOptions.resultCallback = delegate(ShowResult result)
 						{
-							if (result.ToString() == "Finished")
-							{
-								Application.LoadLevelAsync("scene");
-							}
+							Application.LoadLevelAsync("scene");
 						};
 						Advertisement.Show(null, showOptions);
 					}
@@ -100,11 +97,14 @@ public class applicationloader : MonoBehaviour
 					{
 						Chartboost.showInterstitial(CBLocation.MainMenu);
 					}
-					// When no AdColony video is available, nothing loads the level, and the black
-					// overlay stays up.
+					// When no AdColony video is available, the level loads without one.
 					if (PlayerPrefs.GetInt("adtoshow") == 2 && AdColony.IsVideoAvailable(this.zoneString))
 					{
 						AdColony.ShowVideoAd(this.zoneString);
+					}
+					else if (PlayerPrefs.GetInt("adtoshow") == 2)
+					{
+						Application.LoadLevelAsync("scene");
 					}
 					// The counter still advances even if the chosen network showed nothing.
 					if (PlayerPrefs.GetInt("adtoshow") == 2)

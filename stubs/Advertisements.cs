@@ -1,4 +1,5 @@
-// Stand-in for Unity Ads: shows nothing and reaches no network; an ad that is shown is watched to the end.
+// Stand-in for Unity Ads: shows nothing and reaches no network; a shown ad is watched to the end,
+// or fails where isSupported is false.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -37,7 +38,7 @@ namespace UnityEngine.Advertisements
 		public static void Show(string zoneId, ShowOptions options)
 		{
 			Console.WriteLine("Unity Ads: ad shown");
-			options.resultCallback(ShowResult.Finished);
+			options.resultCallback(Advertisement.isSupported ? ShowResult.Finished : ShowResult.Failed);
 		}
 	}
 }

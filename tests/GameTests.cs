@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -62,6 +63,7 @@ public class GameTests
 			output.GetStringBuilder().Clear();
 			GameObject black = GameTests.Find("black");
 			int loads = Application.levelsLoaded;
+			Advertisement.isSupported = i != 0;
 			GameTests.Run("wait 61", "game");
 			Assert.Contains(ads[i], output.ToString());
 			Assert.Equal(ads[i] != "Chartboost", black.activeSelf);
