@@ -10,7 +10,6 @@ namespace UnityEngine.Advertisements
 	public enum ShowResult
 	{
 		Failed,
-		Skipped,
 		Finished
 	}
 
