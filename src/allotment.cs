@@ -6,10 +6,6 @@ using UnityEngine.UI;
 /// </summary>
 public class allotment : MonoBehaviour
 {
-	public allotment()
-	{
-	}
-
 	private void Start()
 	{
 		base.GetComponent<Text>().text = PlayerPrefs.GetFloat("High").ToString() + " Seconds";

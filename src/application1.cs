@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class application1 : MonoBehaviour
 {
-	public application1()
-	{
-	}
-
 	/// <summary>
 	/// Returns to the "main" scene; loads asynchronously, so this object may run on briefly.
 	/// </summary>

@@ -21,10 +21,6 @@ public class applicationloader : MonoBehaviour
 
 	private float pingStartTime;
 
-	public applicationloader()
-	{
-	}
-
 	/// <summary>
 	/// Sets up ad callbacks and SDKs before any button can call game().
 	/// </summary>

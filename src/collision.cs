@@ -17,10 +17,6 @@ public class collision : MonoBehaviour
 
 	private bool one = true;
 
-	public collision()
-	{
-	}
-
 	/// <summary>
 	/// Touching a collectible destroys it; the count is rechecked each Update.
 	/// </summary>

@@ -8,10 +8,6 @@ public class gettext : MonoBehaviour
 {
 	public GameObject high;
 
-	public gettext()
-	{
-	}
-
 	private void Start()
 	{
 		base.GetComponent<Text>().text = PlayerPrefs.GetFloat("current").ToString();

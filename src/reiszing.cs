@@ -7,10 +7,6 @@ public class reiszing : MonoBehaviour
 {
 	public GameObject canvas;
 
-	public reiszing()
-	{
-	}
-
 	private void Start()
 	{
 		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.canvas.GetComponent<RectTransform>().sizeDelta.x, this.canvas.GetComponent<RectTransform>().sizeDelta.y);

@@ -11,10 +11,6 @@ public class resize : MonoBehaviour
 
 	public bool button;
 
-	public resize()
-	{
-	}
-
 	private void Start()
 	{
 		if (this.background)

@@ -7,10 +7,6 @@ public class scriptins : MonoBehaviour
 {
 	public GameObject loading;
 
-	public scriptins()
-	{
-	}
-
 	public void menu()
 	{
 		Application.LoadLevelAsync("main");
