@@ -1,5 +1,4 @@
 using ChartboostSDK;
-using System;
 using UnityEngine;
 using UnityEngine.Advertisements;
 
@@ -26,7 +25,7 @@ public class applicationloader : MonoBehaviour
 	/// </summary>
 	private void Awake()
 	{
-		AdColony.OnVideoFinished = new AdColony.VideoFinishedDelegate(this.OnVideoFinished);
+		AdColony.OnVideoFinished = this.OnVideoFinished;
 		Chartboost.cacheInterstitial(CBLocation.MainMenu);
 		if (Advertisement.isSupported)
 		{
@@ -154,12 +153,12 @@ public class applicationloader : MonoBehaviour
 
 	private void OnDisable()
 	{
-		Chartboost.didCloseInterstitial -= new Action<CBLocation>(this.didCloseInterstitial);
+		Chartboost.didCloseInterstitial -= this.didCloseInterstitial;
 	}
 
 	private void OnEnable()
 	{
-		Chartboost.didCloseInterstitial += new Action<CBLocation>(this.didCloseInterstitial);
+		Chartboost.didCloseInterstitial += this.didCloseInterstitial;
 	}
 
 	private void OnVideoFinished(bool ad_was_shown)
@@ -174,7 +173,7 @@ public class applicationloader : MonoBehaviour
 		{
 			this.zoneString
 		});
-		AdColony.OnAdAvailabilityChange = new AdColony.AdAvailabilityChangeDelegate(this.OnAdAvailabilityChange);
+		AdColony.OnAdAvailabilityChange = this.OnAdAvailabilityChange;
 		NetworkReachability internetReachability = Application.internetReachability;
 		bool flag;
 		// Only ReachableViaLocalAreaNetwork sets the flag; carrier data gets no ping and therefore
