@@ -121,7 +121,7 @@ public class applicationloader : MonoBehaviour
 				PlayerPrefs.SetFloat("timeforclick", Time.time);
 				PlayerPrefs.Save();
 			}
-			else if (Time.time - this.pingStartTime < 2f)
+			else if (Time.time - this.pingStartTime < applicationloader.waitingTime)
 			{
 				flag = false;
 			}
@@ -176,13 +176,13 @@ public class applicationloader : MonoBehaviour
 		AdColony.OnAdAvailabilityChange = this.OnAdAvailabilityChange;
 		NetworkReachability internetReachability = Application.internetReachability;
 		bool flag;
-		// Only ReachableViaLocalAreaNetwork sets the flag; carrier data gets no ping and therefore
-		// no ads.
+		// A local-area network sets the flag, carrier data only where allowCarrierDataNetwork is; no
+		// flag means no ping and therefore no ads.
 		if (internetReachability != NetworkReachability.NotReachable)
 		{
 			if (internetReachability != NetworkReachability.ReachableViaLocalAreaNetwork)
 			{
-				flag = false;
+				flag = applicationloader.allowCarrierDataNetwork;
 			}
 			else
 			{
@@ -197,7 +197,7 @@ public class applicationloader : MonoBehaviour
 		{
 			return;
 		}
-		this.ping = new Ping("8.8.8.8");
+		this.ping = new Ping(applicationloader.pingAddress);
 		this.pingStartTime = Time.time;
 	}
 
