@@ -71,7 +71,7 @@ public class applicationloader : MonoBehaviour
 		// No ping means Start found no local-area network, so the level loads without an ad.
 		if (this.ping != null)
 		{
-			bool flag = true;
+			bool dropPing = true;
 			if (this.ping.isDone)
 			{
 				if (Time.time - PlayerPrefs.GetFloat("timeforclick") > 60f)
@@ -123,7 +123,7 @@ public class applicationloader : MonoBehaviour
 			}
 			else if (Time.time - this.pingStartTime < applicationloader.waitingTime)
 			{
-				flag = false;
+				dropPing = false;
 			}
 			else
 			{
@@ -131,7 +131,7 @@ public class applicationloader : MonoBehaviour
 			}
 			// Once the ping is used or timed out it is dropped, and later clicks load without an
 			// ad.
-			if (flag)
+			if (dropPing)
 			{
 				this.ping = null;
 			}
@@ -175,25 +175,25 @@ public class applicationloader : MonoBehaviour
 		});
 		AdColony.OnAdAvailabilityChange = this.OnAdAvailabilityChange;
 		NetworkReachability internetReachability = Application.internetReachability;
-		bool flag;
-		// A local-area network sets the flag, carrier data only where allowCarrierDataNetwork is; no
-		// flag means no ping and therefore no ads.
+		bool sendPing;
+		// A ping is sent on a local-area network, on carrier data only where allowCarrierDataNetwork
+		// is set; without one there are no ads.
 		if (internetReachability != NetworkReachability.NotReachable)
 		{
 			if (internetReachability != NetworkReachability.ReachableViaLocalAreaNetwork)
 			{
-				flag = applicationloader.allowCarrierDataNetwork;
+				sendPing = applicationloader.allowCarrierDataNetwork;
 			}
 			else
 			{
-				flag = true;
+				sendPing = true;
 			}
 		}
 		else
 		{
-			flag = false;
+			sendPing = false;
 		}
-		if (!flag)
+		if (!sendPing)
 		{
 			return;
 		}
