@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -41,8 +40,8 @@ public class collision : MonoBehaviour
 		// scene changes.
 		if (GameObject.FindGameObjectsWithTag("Points").Length == 0 && this.one)
 		{
-			this.field.gameObject.SetActive(false);
-			this.field1.gameObject.SetActive(false);
+			this.field.SetActive(false);
+			this.field1.SetActive(false);
 			PlayerPrefs.SetFloat("current", Time.timeSinceLevelLoad);
 			PlayerPrefs.Save();
 			// Freezes the player so it stops moving while "stats" loads.
